@@ -1,0 +1,50 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Steering from two buttons: right gives +1 and this one gives -1, since the cast truncates 1.5 to
+/// 1.
+/// </summary>
+[Serializable]
+public class TouchButtonLeft : MonoBehaviour
+{
+    public GUITexture right;
+
+    public virtual void Update()
+    {
+        float steerValue;
+        steerValue = 1.5f;
+        float num;
+        num = -1.5f;
+        guiTexture.color = Color.gray;
+        right.color = Color.gray;
+        // Steer is never reset here, so it keeps its last value unless TouchButtonRight clears it.
+        if (Input.touches.Length <= 0) return;
+        {
+            int i = 0;
+            int limit = Input.touchCount;
+            while (limit > i)
+            {
+                if (right.HitTest(Input.GetTouch(i).position))
+                {
+                    right.color = Color.green;
+                    // If both buttons are touched, the left check runs last, so left wins.
+                    MycarControl.Steer = (int)steerValue;
+                }
+                if (guiTexture.HitTest(Input.GetTouch(i).position))
+                {
+                    guiTexture.color = Color.green;
+                    MycarControl.Steer = (int)num;
+                }
+                ++i;
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Brake: moshe is -1 while touched, 0 otherwise. It is reset every frame, like the gas button.
+/// </summary>
+[Serializable]
+public class TouchButtonTormoz : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        guiTexture.color = Color.gray;
+        MycarControl.moshe = 0;
+        if (Input.touches.Length <= 0) return;
+        {
+            int i = 0;
+            int limit = Input.touchCount;
+            while (limit > i)
+            {
+                if (guiTexture.HitTest(Input.GetTouch(i).position))
+                {
+                    guiTexture.color = new Color(0.5f, 1, 0.1f, 0.5f);
+                    // Brake and gas both write moshe each frame, so their relative script order
+                    // decides the outcome when both are pressed.
+                    MycarControl.moshe = -1;
+                }
+                ++i;
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
