@@ -34,9 +34,9 @@ public class ChangCamers : MonoBehaviour
             FirstCamera.enabled = false;
             SecondCamera.enabled = true;
         }
-        // Reset runs after the camera checks, so a frame where camt is 2 leaves the cameras as
-        // they were.
-        if (camt == 2) camt = 0;
+        // Reset runs after the camera checks, so a frame where camt is 2 or more leaves the
+        // cameras as they were.
+        if (camt >= 2) camt = 0;
         if (Input.touches.Length <= 0) return;
         {
             int i = 0;

@@ -5,8 +5,8 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Gas pedal held down: moshe is 1 while any touch is on the button. It resets to 0 every frame,
-/// before the touch check.
+/// Gas pedal held down: moshe is 1 while any touch is on the button. Its own 1 resets to 0 every
+/// frame, before the touch check.
 /// </summary>
 [Serializable]
 public class TouchButtonGaz : MonoBehaviour
@@ -14,9 +14,9 @@ public class TouchButtonGaz : MonoBehaviour
     public virtual void Update()
     {
         guiTexture.color = Color.grey;
-        // Shares moshe with the brake button; whichever script's Update runs later in a frame
-        // wins.
-        MycarControl.moshe = 0;
+        // Shares moshe with the brake button; when both are touched, whichever script's Update
+        // runs later in a frame wins.
+        if (MycarControl.moshe > 0) MycarControl.moshe = 0;
         if (Input.touches.Length <= 0) return;
         {
             int i = 0;

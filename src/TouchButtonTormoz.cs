@@ -5,7 +5,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Brake: moshe is -1 while touched, 0 otherwise. It is reset every frame, like the gas button.
+/// Brake: moshe is -1 while touched. Its own -1 is reset to 0 every frame, like the gas button's 1.
 /// </summary>
 [Serializable]
 public class TouchButtonTormoz : MonoBehaviour
@@ -13,7 +13,7 @@ public class TouchButtonTormoz : MonoBehaviour
     public virtual void Update()
     {
         guiTexture.color = Color.gray;
-        MycarControl.moshe = 0;
+        if (MycarControl.moshe < 0) MycarControl.moshe = 0;
         if (Input.touches.Length <= 0) return;
         {
             int i = 0;
@@ -23,7 +23,7 @@ public class TouchButtonTormoz : MonoBehaviour
                 if (guiTexture.HitTest(Input.GetTouch(i).position))
                 {
                     guiTexture.color = new Color(0.5f, 1, 0.1f, 0.5f);
-                    // Brake and gas both write moshe each frame, so their relative script order
+                    // Brake and gas both write moshe while touched, so their relative script order
                     // decides the outcome when both are pressed.
                     MycarControl.moshe = -1;
                 }

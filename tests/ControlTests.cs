@@ -16,15 +16,31 @@ public class ControlTests : Scene
         Engine.Step(0.1f);
         Assert.Equal(0, MycarControl.moshe);
         Assert.Equal(Color.grey, pedal.color);
+
+        // A brake whose Update runs first keeps its -1 while the gas is not touched.
+        Object.Destroy(pedal.gameObject);
+        Add<TouchButtonTormoz>(Button("brake", 200).gameObject);
+        Add<TouchButtonGaz>(Button("gas").gameObject);
+        Touch(200);
+        Engine.Step(0.1f);
+        Assert.Equal(-1, MycarControl.moshe);
     }
 
     [Fact]
     public void BrakeTouchedReversesThrottle()
     {
+        Add<TouchButtonGaz>(Button("gas", 200).gameObject);
         Add<TouchButtonTormoz>(Button("brake").gameObject);
         Touch(0);
         Engine.Step(0.1f);
         Assert.Equal(-1, MycarControl.moshe);
+        // The untouched brake, updated after the gas, leaves the gas's 1 alone.
+        Touch(200);
+        Engine.Step(0.1f);
+        Assert.Equal(1, MycarControl.moshe);
+        Engine.touches = new Touch[0];
+        Engine.Step(0.1f);
+        Assert.Equal(0, MycarControl.moshe);
     }
 
     [Fact]
