@@ -38,9 +38,7 @@ public class NextAndNext : MonoBehaviour
             Time.timeScale = 0;
             ((AudioSource)GameObject.Find("fmycats").GetComponent(typeof(AudioSource))).enabled = false;
             ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
-            Rigidbody rigidbody;
-            // The spawned body is not kept; only the spawn is needed.
-            rigidbody = (Rigidbody)Instantiate(bullet, startPoint.position, startPoint.rotation);
+            Instantiate(bullet, startPoint.position, startPoint.rotation);
             Instantiate(levelSuccess);
         }
     }

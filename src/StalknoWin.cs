@@ -24,16 +24,13 @@ public class StalknoWin : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool he;
-        he = true;
         // Checking the camera switcher's enabled flag makes this fire once, since the first hit
         // disables it.
-        if (other.tag == "win" && ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled == he)
+        if (other.tag == "win" && ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled)
         {
             ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
             audio.PlayOneShot(audiose);
-            Rigidbody rigidbody;
-            rigidbody = (Rigidbody)Instantiate(bullet, startPoint.position, startPoint.rotation);
+            Instantiate(bullet, startPoint.position, startPoint.rotation);
             Instantiate(levelSuccess);
         }
     }

@@ -30,17 +30,14 @@ public class Stalknoupal : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool he;
-        he = true;
         // The enabled check on the camera switcher stops a second crash, or a crash after
         // finishing, from firing again.
-        if (other.tag == "some" && ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled == he)
+        if (other.tag == "some" && ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled)
         {
             ((AudioSource)GameObject.Find("fmycats").GetComponent(typeof(AudioSource))).enabled = false;
             audio.PlayOneShot(CrashSound);
             ((ChangCamers)GameObject.Find("mCams").GetComponent(typeof(ChangCamers))).enabled = false;
-            Rigidbody rigidbody;
-            rigidbody = (Rigidbody)Instantiate(bullet, transform.position, transform.rotation);
+            Instantiate(bullet, transform.position, transform.rotation);
             // Timers comes from a Find in Start and is null if there is no "timer" object.
             Timers.SetActive(false);
             Instantiate(levelFail);
