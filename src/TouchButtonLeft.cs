@@ -5,8 +5,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Steering from two buttons: right gives +1 and this one gives -1, since the cast truncates 1.5 to
-/// 1.
+/// Steering from two buttons: right gives +1 and this one gives -1.
 /// </summary>
 [Serializable]
 public class TouchButtonLeft : MonoBehaviour
@@ -15,10 +14,6 @@ public class TouchButtonLeft : MonoBehaviour
 
     public virtual void Update()
     {
-        float steerValue;
-        steerValue = 1.5f;
-        float num;
-        num = -1.5f;
         guiTexture.color = Color.gray;
         right.color = Color.gray;
         // Steer is never reset here, so it keeps its last value unless TouchButtonRight clears it.
@@ -32,12 +27,12 @@ public class TouchButtonLeft : MonoBehaviour
                 {
                     right.color = Color.green;
                     // If both buttons are touched, the left check runs last, so left wins.
-                    MycarControl.Steer = (int)steerValue;
+                    MycarControl.Steer = 1;
                 }
                 if (guiTexture.HitTest(Input.GetTouch(i).position))
                 {
                     guiTexture.color = Color.green;
-                    MycarControl.Steer = (int)num;
+                    MycarControl.Steer = -1;
                 }
                 ++i;
             }

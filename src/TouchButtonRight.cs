@@ -15,10 +15,6 @@ public class TouchButtonRight : MonoBehaviour
 
     public virtual void Update()
     {
-        float steerValue;
-        steerValue = 1.5f;
-        float num;
-        num = -1.5f;
         MycarControl.Steer = 0;
         guiTexture.color = Color.gray;
         right.color = Color.gray;
@@ -31,13 +27,12 @@ public class TouchButtonRight : MonoBehaviour
                 if (right.HitTest(Input.GetTouch(i).position))
                 {
                     right.color = new Color(0.6f, 1, 0.1f, 0.5f);
-                    // (int)1.5f truncates to 1; Steer is only ever -1, 0 or 1.
-                    MycarControl.Steer = (int)steerValue;
+                    MycarControl.Steer = 1;
                 }
                 if (guiTexture.HitTest(Input.GetTouch(i).position))
                 {
                     guiTexture.color = new Color(0.6f, 1, 0.1f, 0.5f);
-                    MycarControl.Steer = (int)num;
+                    MycarControl.Steer = -1;
                 }
                 ++i;
             }

@@ -101,7 +101,7 @@ public class waypoints : MonoBehaviour
     {
         // A destroyed waypoint stops movement, but an empty array throws here. Start only disables
         // the component on an empty array, so keep that check.
-        if (!(bool)Waypoints[targetwaypoint]) return;
+        if (!Waypoints[targetwaypoint]) return;
         float t;
         t = Time.time;
         myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(Waypoints[targetwaypoint].position - myTransform.position), rotationSpeed * Time.deltaTime);
