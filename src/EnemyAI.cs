@@ -26,8 +26,7 @@ public class EnemyAI : MonoBehaviour
 
     public virtual void Start()
     {
-        GameObject player;
-        player = GameObject.FindGameObjectWithTag("Player");
+        GameObject player = GameObject.FindGameObjectWithTag("Player");
         // Throws if no object carries the "Player" tag, because player is null.
         target = player.transform;
     }

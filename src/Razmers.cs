@@ -48,8 +48,7 @@ public class Razmers : MonoBehaviour
         {
             posX = guiText.pixelOffset.x;
             posY = guiText.pixelOffset.y;
-            Rect r;
-            r = guiText.GetScreenRect();
+            Rect r = guiText.GetScreenRect();
             shirina = r.width;
             vysota = r.height;
         }
@@ -70,8 +69,7 @@ public class Razmers : MonoBehaviour
     {
         if (textureMode == true)
         {
-            Rect inset;
-            inset = guiTexture.pixelInset;
+            Rect inset = guiTexture.pixelInset;
             inset.x = posX / scrinBalansWidth;
             guiTexture.pixelInset = inset;
             inset = guiTexture.pixelInset;
@@ -89,8 +87,7 @@ public class Razmers : MonoBehaviour
             // For text, the measured height becomes the font size: height 20 on a 960-high screen
             // gives 20 / 0.5 = 40.
             guiText.fontSize = (int)(vysota / scrinBalansHeight);
-            Vector2 offset;
-            offset = guiText.pixelOffset;
+            Vector2 offset = guiText.pixelOffset;
             offset.x = posX / scrinBalansWidth;
             guiText.pixelOffset = offset;
             offset = guiText.pixelOffset;

@@ -102,13 +102,11 @@ public class waypoints : MonoBehaviour
         // A destroyed waypoint stops movement, but an empty array throws here. Start only disables
         // the component on an empty array, so keep that check.
         if (!Waypoints[targetwaypoint]) return;
-        float t;
-        t = Time.time;
+        float t = Time.time;
         myTransform.rotation = Quaternion.Slerp(myTransform.rotation, Quaternion.LookRotation(Waypoints[targetwaypoint].position - myTransform.position), rotationSpeed * Time.deltaTime);
-        float factor;
         // factor passes 1 at the end of each leg; Lerp clamps it, so the object waits at endPoint
         // until the switch below.
-        factor = (t - startTime) / duration;
+        float factor = (t - startTime) / duration;
         transform.position = Vector3.Lerp(startPoint, endPoint, factor);
         if (!(factor < 1))
         {
