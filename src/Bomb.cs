@@ -31,9 +31,9 @@ public class Bomb : MonoBehaviour
     {
         // time is absolute game time, not time since spawn, so a bomb spawned after 2 s starts
         // growing at once.
-        if (!(Time.time < time))
+        if (Time.time >= time)
         {
-            if (!(myCollider.radius >= 50))
+            if (myCollider.radius < 50)
             {
                 Instantiate(particles, transform.position, transform.rotation);
                 // Grows 2 units per frame, so the growth rate depends on frame rate; from radius 0

@@ -54,7 +54,7 @@ public class Cams : MonoBehaviour
         }
         // Wraps after the third camera. Because this runs after the checks, a frame where camt is
         // 3 changes no camera.
-        if (!(camt < 3)) camt = 0;
+        if (camt >= 3) camt = 0;
     }
 
     public virtual void Main()
